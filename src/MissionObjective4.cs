@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class MissionObjective4 : MonoBehaviour {
+
+	public float timeToWait = 10;
+	
+	public void Start () {
+		StartCoroutine(DestroyGUIAfterTime());
+	}
+
+    void OnGUI()
+    {
+        GUI.color = Color.green;
+        GUILayout.BeginArea(new Rect(100, 100, 300, 200), "\nMission Objective :\nKill atleast 20 West Pakistani Soldiers,\nYou can take Shelter in empty houses \nand behind sandbags", GUI.skin.window);
+        GUILayout.EndArea();
+    }
+	
+	IEnumerator DestroyGUIAfterTime() {
+		// WaitForSeconds counts scaled time, so while timeScale is 0 this window stays up.
+		yield return new WaitForSeconds(timeToWait);
+		Destroy(this);
+	}
+}

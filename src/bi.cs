@@ -1,0 +1,29 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class bi : MonoBehaviour
+{
+    public Transform goal;
+
+    public bi()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Sets the agent's destination every frame so it follows a moving goal.
+    /// </summary>
+    public virtual void Update()
+    {
+        ((NavMeshAgent)((Component)this).GetComponent(typeof(NavMeshAgent))).destination = goal.position;
+    }
+
+    public virtual void Main()
+    {
+    }
+}
