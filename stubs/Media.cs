@@ -98,7 +98,6 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
     }
 
     public static class Mathf
