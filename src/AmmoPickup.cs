@@ -15,6 +15,16 @@ public class AmmoPickup : MonoBehaviour{
 	public AudioSource purchaseSound;
 	public GameObject prefab;
 	public AudioSource slogan;
+	bool buyPressed=false;
+	bool loadSceneSpawned=false;
+
+	/// <summary>
+	/// Reads F once a frame, as physics steps may run several times or not at all in one. A press
+	/// counts only while inside the trigger.
+	/// </summary>
+	public virtual void  Update (){
+		if(Input.GetKeyDown("f")) buyPressed=letters;
+	}
 
 	/// <summary>
 	/// Runs each physics step while any collider is inside the trigger. Money must exceed ammoCost,
@@ -23,7 +33,8 @@ public class AmmoPickup : MonoBehaviour{
 	public virtual void  OnTriggerStay ( Collider other  ){
 		bool yourGun  =true;
 		letters=true;
-		if((ammo1 && ammo2 && Input.GetKeyDown("f"))){
+		if((ammo1 && ammo2 && buyPressed)){
+			buyPressed=false;
 			if((gun1.active==yourGun) && money>ammoCost){
 				ammo1.totalAmmo=500;
 				money=money-ammoCost;
@@ -41,11 +52,13 @@ public class AmmoPickup : MonoBehaviour{
 
 	public virtual void  OnTriggerExit ( Collider other  ){
 		letters=false;
+		buyPressed=false;
 	}
 
 	public virtual void  OnGUI (){
 		GUI.Label(new Rect(Screen.width-368,27,200,25),"Score : "+money,letterGUI);
-		if((money==2000)){
+		if((money==2000) && !loadSceneSpawned){
+			loadSceneSpawned=true;
 			slogan.Play();
 			Instantiate(LoadScenePrefab,transform.position,transform.rotation);
 		}

@@ -14,18 +14,23 @@ public class AmmoPickup1 : MonoBehaviour{
 	public int ammoCost=1000;
 	public AudioSource purchaseSound;
 	public GameObject prefab;
+	bool buyPressed=false;
+	bool loadSceneSpawned=false;
 
 	public virtual void  Start (){
 	}
 
 	public virtual void  Update (){
+		// F is read once a frame, as physics steps may run several times or not at all in one.
+		if(Input.GetKeyDown("f")) buyPressed=letters;
 	}
 
 	public virtual void  OnTriggerStay ( Collider other  ){
 		bool yourGun=true;
 		letters=true;
-		if((ammo1 && ammo2 && Input.GetKeyDown("f"))){
-			// Fires for any collider in the trigger. A purchase needs money strictly above
+		if((ammo1 && ammo2 && buyPressed)){
+			buyPressed=false;
+			// One press made inside the trigger buys once. A purchase needs money strictly above
 			// ammoCost.
 			if((gun1.active==yourGun) && money>ammoCost){
 				ammo1.totalAmmo=500;
@@ -43,10 +48,14 @@ public class AmmoPickup1 : MonoBehaviour{
 
 	public virtual void  OnTriggerExit ( Collider other  ){
 		letters=false;
+		buyPressed=false;
 	}
 
 	public virtual void  OnGUI (){
 		GUI.Label(new Rect(Screen.width-368,27,200,25),"Score : "+money,letterGUI);
-		if((money==2000)) Instantiate(LoadScenePrefab,transform.position,transform.rotation);
+		if((money==2000) && !loadSceneSpawned){
+			loadSceneSpawned=true;
+			Instantiate(LoadScenePrefab,transform.position,transform.rotation);
+		}
 	}
 }

@@ -66,9 +66,11 @@ public class JobTests
         var player = Add<Collider>("player");
 
         shop.money = 2500;
-        Input.Press("f");
         shopObject.SendMessage("OnTriggerStay", player);
+        Input.Press("f");
         var printed = Frame();
+        shopObject.SendMessage("OnTriggerStay", player);
+        printed += Frame();
         Assert.Equal(500, ammo1.totalAmmo);
         Assert.Equal(500, ammo2.totalAmmo);
         Assert.Equal(2, Regex.Matches(printed, "Play purchase").Count);
@@ -80,6 +82,11 @@ public class JobTests
         shop.money = 2000;
         Assert.Equal(script == typeof(AmmoPickup), Frame().Contains("Play slogan"));
         Assert.Null(Application.loadedLevelName);
+        var loading = GameObject.Find("LoadScene(Clone)");
+        loading.active = false;
+        Assert.DoesNotContain("Play slogan", Frame());
+        Assert.Null(GameObject.Find("LoadScene(Clone)"));
+        loading.active = true;
         Frame();
         Assert.Equal("level2", Application.loadedLevelName);
     }
@@ -98,14 +105,18 @@ public class JobTests
         var player = Add<Collider>("player");
 
         shop.money = 1000;
+        shop.gameObject.SendMessage("OnTriggerStay", player);
         Input.Press("f");
+        Frame();
         shop.gameObject.SendMessage("OnTriggerStay", player);
         Assert.Equal(0, shop.ammo1.totalAmmo + shop.ammo2.totalAmmo);
-        Frame();
 
+        // One press buys once, however many physics steps run before the next frame.
         shop.money = 2500;
         gun1.active = false;
         Input.Press("f");
+        Frame();
+        shop.gameObject.SendMessage("OnTriggerStay", player);
         shop.gameObject.SendMessage("OnTriggerStay", player);
         Assert.Equal(0, shop.ammo1.totalAmmo);
         Assert.Equal(500, shop.ammo2.totalAmmo);
@@ -366,12 +377,12 @@ public class JobTests
         var swimmer = new GameObject("swimmer");
         var animation = swimmer.AddComponent<Animation>();
         var sound = swimmer.AddComponent<AudioSource>();
+        sound.clip = new AudioClip { name = "splash" };
         swimmer.AddComponent<swimCode>();
         Frame();
         Assert.False(sound.isPlaying);
         Input.Press("j");
-        Frame();
-        Frame();
+        Assert.Single(Regex.Matches(Frame() + Frame(), "Play splash"));
         Input.Release("j");
         Assert.True(animation.IsPlaying("Swim Animation_Snorkel & Scuba_04"));
         Assert.True(sound.isPlaying);
