@@ -9,7 +9,7 @@ static class Program
     static void Main()
     {
         var title = new GameObject("title").AddComponent<GUITexture>();
-        var fader = new GameObject("fader").AddComponent<d>();
+        var fader = new GameObject("fader").AddComponent<GUITextureFader>();
         fader.guiObject = title;
 
         var cursor = new GameObject("cursor").AddComponent<mousecursorScript>();

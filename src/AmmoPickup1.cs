@@ -3,8 +3,8 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class AmmoPickup1 : MonoBehaviour{
-	public af ammo1;
-	public af ammo2;
+	public GunAmmo ammo1;
+	public GunAmmo ammo2;
 	public GameObject gun1;
 	public GameObject gun2;
 	public GameObject LoadScenePrefab;

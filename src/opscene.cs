@@ -71,7 +71,7 @@ public class skipsuvopur : MonoBehaviour {
 	
 }
 [System.Serializable]
-public class d : MonoBehaviour {
+public class GUITextureFader : MonoBehaviour {
 	
 	public GUITexture  guiObject;
 
@@ -80,14 +80,14 @@ public class d : MonoBehaviour {
 	IEnumerator Start () {
 		// Each fade finishes before the next step starts, and the texture holds for 2 seconds
 		// between them.
-		yield return StartCoroutine(FadeGUITexture(guiObject,fadeTime,Ffade.In));
+		yield return StartCoroutine(FadeGUITexture(guiObject,fadeTime,Fade.In));
 		yield return new WaitForSeconds(2);
-		yield return StartCoroutine(FadeGUITexture(guiObject,fadeTime,Ffade.Out));
+		yield return StartCoroutine(FadeGUITexture(guiObject,fadeTime,Fade.Out));
 	}
 
-	IEnumerator FadeGUITexture (GUITexture guiObject, float timer, Ffade fadeType) {
-		var start = ((fadeType != Ffade.In)?1.0f:0);
-		var end = ((fadeType != Ffade.In)?0:1.0f);
+	IEnumerator FadeGUITexture (GUITexture guiObject, float timer, Fade fadeType) {
+		var start = ((fadeType != Fade.In)?1.0f:0);
+		var end = ((fadeType != Fade.In)?0:1.0f);
 		var i = 0.0f;
 		// A timer of 2 gives step 0.5, so the fade takes about two seconds. With a timer of 0 the
 		// step is infinite and the loop ends after one frame at the end value.

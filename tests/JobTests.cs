@@ -47,8 +47,8 @@ public class JobTests
     {
         var gun1 = new GameObject("gun1");
         var gun2 = new GameObject("gun2");
-        var ammo1 = gun1.AddComponent<af>();
-        var ammo2 = gun2.AddComponent<af>();
+        var ammo1 = gun1.AddComponent<GunAmmo>();
+        var ammo2 = gun2.AddComponent<GunAmmo>();
         var shopObject = new GameObject("shop");
         dynamic shop = shopObject.AddComponent(script);
         shop.gun1 = gun1;
@@ -99,8 +99,8 @@ public class JobTests
         var shop = Add<AmmoPickup>("shop");
         shop.gun1 = gun1;
         shop.gun2 = gun2;
-        shop.ammo1 = gun1.AddComponent<af>();
-        shop.ammo2 = gun2.AddComponent<af>();
+        shop.ammo1 = gun1.AddComponent<GunAmmo>();
+        shop.ammo2 = gun2.AddComponent<GunAmmo>();
         shop.purchaseSound = Add<AudioSource>("till");
         var player = Add<Collider>("player");
 
@@ -155,7 +155,7 @@ public class JobTests
     [InlineData(typeof(TextWindow4))]
     [InlineData(typeof(TextWindow5))]
     [InlineData(typeof(TextWindow6))]
-    [InlineData(typeof(bj))]
+    [InlineData(typeof(RajarbaghTextWindow))]
     public void CaptionShowsFor30Seconds(Type script)
     {
         new GameObject("caption").AddComponent(script);
@@ -169,7 +169,7 @@ public class JobTests
     {
         var goal = new GameObject("goal").transform;
         var agent = Add<NavMeshAgent>("follower");
-        agent.gameObject.AddComponent<bi>().goal = goal;
+        agent.gameObject.AddComponent<FollowGoal>().goal = goal;
         goal.position = new Vector3(1, 2, 3);
         Frame();
         Assert.Equal(goal.position, agent.destination);
@@ -234,7 +234,7 @@ public class JobTests
     public void FadeRisesToHalfAlphaHoldsTwoSecondsAndFadesOut()
     {
         var title = Add<GUITexture>("title");
-        Add<d>("fader").guiObject = title;
+        Add<GUITextureFader>("fader").guiObject = title;
         var alphas = Enumerable.Range(0, 20).Select(_ => { Frame(0.25f); return title.color.a; }).ToArray();
         Assert.Equal(new[] { 0.125f, 0.25f, 0.375f, 0.5f }, alphas.Take(4));
         Assert.Equal(0.5f, alphas.Max());

@@ -4,6 +4,6 @@ using UnityEngine;
 /// A gun's ammunition. The ammo shop (AmmoPickup, AmmoPickup1) refills totalAmmo to 500.
 /// </summary>
 [System.Serializable]
-public class af : MonoBehaviour{
+public class GunAmmo : MonoBehaviour{
 	public int totalAmmo;
 }

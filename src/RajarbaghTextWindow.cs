@@ -3,14 +3,14 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class bj : MonoBehaviour
+public class RajarbaghTextWindow : MonoBehaviour
 {
     /// <summary>
     /// Seconds the caption stays up. The wait uses scaled time, so it stops while play is paused.
     /// </summary>
     public float timeToWait;
 
-    public bj()
+    public RajarbaghTextWindow()
     {
         timeToWait = 30.0f;
     }

@@ -4,7 +4,7 @@ using System;
 /// Serialized by index, so reordering the members changes values already saved.
 /// </summary>
 [Serializable]
-public enum Ffade
+public enum Fade
 {
     In,
 

@@ -3,11 +3,11 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
-public class bi : MonoBehaviour
+public class FollowGoal : MonoBehaviour
 {
     public Transform goal;
 
-    public bi()
+    public FollowGoal()
     {
     }
 
