@@ -20,7 +20,7 @@ public class FollowGoal : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((NavMeshAgent)((Component)this).GetComponent(typeof(NavMeshAgent))).destination = goal.position;
+        GetComponent<NavMeshAgent>().destination = goal.position;
     }
 
     public virtual void Main()

@@ -25,7 +25,7 @@ public class RajarbaghTextWindow : MonoBehaviour
         GUI.color = Color.green;
         // The box is anchored 250 px from the right and 100 px from the bottom, so it follows the
         // screen size.
-        GUILayout.BeginArea(new Rect((float)(Screen.width - 250), (float)(Screen.height - 100), (float)225, (float)75),
+        GUILayout.BeginArea(new Rect(Screen.width - 250, Screen.height - 100, 225, 75),
             "\nRajarbagh Police Line,Dhaka\nMarch 25 1971 2345 Hours", GUI.skin.window);
         GUILayout.EndArea();
     }
@@ -34,7 +34,7 @@ public class RajarbaghTextWindow : MonoBehaviour
     {
         yield return new WaitForSeconds(timeToWait);
         // Removes only this component, which ends the caption while the GameObject stays.
-        UnityEngine.Object.Destroy(this);
+        Destroy(this);
     }
 
     public virtual void Main()

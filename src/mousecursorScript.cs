@@ -19,6 +19,6 @@ public class mousecursorScript : MonoBehaviour
     {
         // Integer halving centres the texture on the pointer; a size of 33 offsets by 16, not
         // 16.5.
-        GUI.DrawTexture(new Rect(Event.current.mousePosition.x - (float)(cursorSizeX / 2), Event.current.mousePosition.y - (float)(cursorSizeY / 2), (float)cursorSizeX, (float)cursorSizeY), (Texture)this.yourCursor);
+        GUI.DrawTexture(new Rect(Event.current.mousePosition.x - cursorSizeX / 2, Event.current.mousePosition.y - cursorSizeY / 2, cursorSizeX, cursorSizeY), yourCursor);
     }
 }

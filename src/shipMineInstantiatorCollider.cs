@@ -13,7 +13,7 @@ public class shipMineInstantiatorCollider : MonoBehaviour
     {
         // Matches on the exact object name, so a renamed or cloned ship is not removed.
         if (RuntimeServices.EqualityOperator(col.gameObject.name, "ship"))
-            UnityEngine.Object.Destroy(col.gameObject);
+            Destroy(col.gameObject);
     }
 
     public virtual void Main()

@@ -13,7 +13,7 @@ public class skipSearchlightHistory : MonoBehaviour
     {
         // Button sits 100 px from the right and bottom edges, so it stays in the corner at any
         // resolution.
-        if (GUI.Button(new Rect((float)(Screen.width - 100), (float)(Screen.height - 100), (float)70, (float)30),
+        if (GUI.Button(new Rect(Screen.width - 100, Screen.height - 100, 70, 30),
             "Skip"))
             Application.LoadLevel("loadinglevel");
     }

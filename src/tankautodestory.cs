@@ -13,7 +13,7 @@ public class tankautodestory : MonoBehaviour
     {
         // Only a hit on an object tagged "deyal" removes this object.
         if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "deyal"))
-            UnityEngine.Object.Destroy(((Component)this).gameObject);
+            Destroy(gameObject);
     }
 
     public virtual void Main()

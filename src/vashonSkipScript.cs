@@ -12,7 +12,7 @@ public class vashonSkipScript : MonoBehaviour
     public virtual void OnGUI()
     {
         // Button is larger here: 150x50, offset 150 px from the right and bottom edges.
-        if (GUI.Button(new Rect((float)(Screen.width - 150), (float)(Screen.height - 150), (float)150, (float)50),
+        if (GUI.Button(new Rect(Screen.width - 150, Screen.height - 150, 150, 50),
             "Skip"))
             Application.LoadLevel("mainMenu");
     }
