@@ -11,7 +11,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test for each job in ../shared/JOBS.md, with the cases that its rules rest on. The scripts
+/// One test for each job that the scripts offer, with the cases that its rules rest on. The scripts
 /// run on GameObjects, driven by the stand-in's frames, input and messages; each test starts from a
 /// clean scene.
 /// </summary>
